@@ -26,9 +26,9 @@ namespace TVAMS.Configurations
 
         public void Load()
         {
-            _AllowMoveSpotsInBlock = bool.Parse(Configuration.GetValue("AllowMoveSpotsInBlock", "false"));
-            _Allow2NearSpotsSameTape = bool.Parse(Configuration.GetValue("Allow2NearSpotsSameTape", "false"));
-            _Allow2NearSpotsSameProductCategory = bool.Parse(Configuration.GetValue("Allow2NearSpotsSameProductCategory", "false"));
+            _AllowMoveSpotsInBlock = bool.Parse(Configuration.GetValue(ALLOWMOVESPOTSINBLOCK, "false"));
+            _Allow2NearSpotsSameTape = bool.Parse(Configuration.GetValue(ALLOW2NEARSPOTSSAMETAPE, "false"));
+            _Allow2NearSpotsSameProductCategory = bool.Parse(Configuration.GetValue(ALLOW2NEARSPOTSSAMEPRODUCTCATEGORY, "false"));
         }
         public void Save()
         {

@@ -4,7 +4,6 @@ using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.PresentationServices.UserControls;
 using TVAMS.PresentationServices.ViewObjects;
-using Spring.Validation;
 using TVAMS.PresentationServices.Forms;
 
 namespace TVAMS.BusinessServices.UCController

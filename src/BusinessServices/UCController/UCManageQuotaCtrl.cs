@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.BusinessServices.BusinessRuleServices;
 using TVAMS.PresentationServices.ViewObjects;
-using Spring.Validation;
 using TVAMS.PresentationServices.UserControls;
 using TVAMS.PresentationServices.Forms;
 

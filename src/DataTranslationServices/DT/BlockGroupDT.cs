@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using DataAccessServices;
-using TVAMS.PresentationServices.VisualSupportServices;
 using System.Collections.Generic;
 using TVAMS.PresentationServices.Forms;
 

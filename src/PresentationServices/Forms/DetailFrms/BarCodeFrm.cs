@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using TVAMS.PresentationServices;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.UIController;
-using TVAMS.PresentationServices.VisualSupportServices;
 using TVAMS.DataTranslationServices.DT;
-using TVAMS.BusinessLogicServices.BR;
-using TVAMS.DataTranslationServices.DTO;
 using System.Text.RegularExpressions;
 
 namespace TVAMS.PresentationServices.Forms.DetailFrms

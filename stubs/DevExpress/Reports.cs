@@ -1,0 +1,45 @@
+// Stand-in for DevExpress reports and print preview, built on Windows Forms.
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+
+namespace DevExpress.XtraReports.UI
+{
+    public class XtraReport : Component
+    {
+        public object DataSource { get; set; }
+        public string Name { get; set; }
+        public virtual string DisplayName => string.IsNullOrEmpty(Name) ? GetType().Name : Name;
+
+        public void ShowPreview() => new PrintPreviewFormEx(DisplayName, DataSource).Show();
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    public class PrintPreviewFormEx : XtraForm
+    {
+        public DataGridView Grid { get; }
+
+        public PrintPreviewFormEx(string title, object data)
+        {
+            if (data is DataSet ds) data = ds.Tables.Count > 0 ? ds.Tables[0] : null;
+            Text = title;
+            Size = new System.Drawing.Size(800, 600);
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                ReadOnly = true,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                DataSource = data is DataTable || data is IList ? data : null
+            };
+            int rows = data is DataTable t ? t.Rows.Count : data is IList l ? l.Count : 0;
+            Controls.Add(Grid);
+            Controls.Add(new Label { Dock = DockStyle.Bottom, Text = rows + " rows" });
+        }
+    }
+}
