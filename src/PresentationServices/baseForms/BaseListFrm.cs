@@ -59,7 +59,7 @@ namespace TVAMS.PresentationServices.baseForms
 
         private void simpleButton_OK_Click(object sender, EventArgs e)
         {
-            if (SelectedRow != null)
+            if (Modal && SelectedRow != null)
             {
                 DialogResult = DialogResult.OK;
                 Close();

@@ -182,7 +182,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                     dtReport.Rows[j]["TapeCode"].ToString() == dt.Rows[rowIndex]["TapeCode"].ToString() &&
                     dtReport.Rows[j]["CUT"].ToString() == dt.Rows[rowIndex]["CUT"].ToString(); j++)
                 {
-                    for (int k = 1; k < 31; k++)
+                    for (int k = 1; k <= 31; k++)
                     {
                         dt.Rows[rowIndex]["date" + k.ToString()] = dt.Rows[rowIndex]["date" + k.ToString()].ToString() +
                             dtReport.Rows[j]["date" + k.ToString()].ToString();
@@ -383,7 +383,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                         ";
                 string sql = string.Format(temp,
                     GetCustomersPara(ChooseType.Customer, "cus.Code"),
-                    Paramenterized("c.Code", "=", Contract),
+                    Paramenterized("ct.Code", "=", Contract),
                     Paramenterized("cs.Code", "=", ContractSection),
                     Paramenterized("bs.Code", "=", BookSchedule),
                     Paramenterized("t.Code", "=", Tape),

@@ -129,14 +129,14 @@ namespace TVAMS.PresentationServices.Forms.Reports
 
         #region Helper
 
-        private static string Paramenterized(string field, string op, string value)
+        internal static string Paramenterized(string field, string op, string value)
         {
             if (string.IsNullOrEmpty(value))
                 return "(1 = 1)";
             return string.Format("{0} {1} {2}", field, op, DBVar.EscByVarType(ViewObjects.ObjectModel.GetCodeFrom(value), DBVar.Type.DBString));
         }
 
-        private static string Paramenterized(string field, string op, DateTime value)
+        internal static string Paramenterized(string field, string op, DateTime value)
         {
             if (value < new DateTime(1900, 1, 1))
                 return "(1 = 1)";
