@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BusinessObjects;
 using BusinessObjects.BusinessRules;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;
@@ -8,30 +7,14 @@ using TVAMS.PresentationServices.Forms;
 
 namespace TVAMS.BusinessServices.BusinessRuleServices
 {
-    public class ContractSection : BusinessObject
+    public class ContractSection : TableBusinessObject<ContractSectionDTO>
     {
         private static ContractSectionDT _dt = new ContractSectionDT();
-        private ContractSectionDTO _dto;
 
-        public ContractSection(ObjectDTO dto)
+        public ContractSection(ObjectDTO dto) : base(_dt, dto)
         {
-            _dto = (ContractSectionDTO)dto;
             AddRule(new ValidateLength("Code", "Mã điều khoản", 1, 50));
             AddRule(new ValidateLength("Name", "Tên điều khoản", 1, 255));
-        }
-
-        public bool Save()
-        {
-            if (!Validate(_dto))
-                return false;
-            if (_dto.ID == Guid.Empty)
-                _dto.ID = Guid.NewGuid();
-            return _dt.Insert(_dto);
-        }
-
-        public bool Update()
-        {
-            return Validate(_dto) && _dt.Update(_dto);
         }
 
         //a section that book schedules use is not deleted

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BusinessObjects;
 using BusinessObjects.BusinessRules;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;
@@ -8,30 +7,14 @@ using TVAMS.PresentationServices.Forms;
 
 namespace TVAMS.BusinessServices.BusinessRuleServices
 {
-    public class Quota : BusinessObject
+    public class Quota : TableBusinessObject<QuotaDTO>
     {
         private static QuotaDT _dt = new QuotaDT();
-        private QuotaDTO _dto;
 
-        public Quota(ObjectDTO dto)
+        public Quota(ObjectDTO dto) : base(_dt, dto)
         {
-            _dto = (QuotaDTO)dto;
             AddRule(new ValidateLength("Code", "Mã quota", 1, 50));
             AddRule(new ValidateLength("Name", "Tên quota", 1, 255));
-        }
-
-        public bool Save()
-        {
-            if (!Validate(_dto))
-                return false;
-            if (_dto.ID == Guid.Empty)
-                _dto.ID = Guid.NewGuid();
-            return _dt.Insert(_dto);
-        }
-
-        public bool Update()
-        {
-            return Validate(_dto) && _dt.Update(_dto);
         }
 
         public static bool DeleteByID(Guid id)
