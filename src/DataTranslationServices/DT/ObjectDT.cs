@@ -24,20 +24,17 @@ namespace TVAMS.DataTranslationServices.DT
 
         public static SqlParameter Parameter(string name, object value)
         {
-            Type type = value == null ? typeof(string) : value.GetType();
+            return Parameter(name, value, value == null ? typeof(string) : value.GetType());
+        }
+
+        //typed by the declared type, so that a NULL goes with its column's type
+        private static SqlParameter Parameter(string name, object value, Type type)
+        {
             SqlParameter parameter = new SqlParameter(name, value ?? System.DBNull.Value);
+            type = Nullable.GetUnderlyingType(type) ?? type;
             if (type == typeof(Guid)) parameter.SqlDbType = SqlDbType.UniqueIdentifier;
             else if (type == typeof(DateTime)) parameter.SqlDbType = SqlDbType.DateTime;
             else if (type == typeof(string)) parameter.SqlDbType = SqlDbType.NVarChar;
-            return parameter;
-        }
-
-        private SqlParameter PropertyParameter(PropertyInfo property, T dto)
-        {
-            SqlParameter parameter = Parameter("@" + property.Name, property.GetValue(dto, null));
-            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-            if (type == typeof(Guid)) parameter.SqlDbType = SqlDbType.UniqueIdentifier;
-            else if (type == typeof(DateTime)) parameter.SqlDbType = SqlDbType.DateTime;
             else if (type == typeof(double)) parameter.SqlDbType = SqlDbType.Float;
             else if (type == typeof(int)) parameter.SqlDbType = SqlDbType.Int;
             return parameter;
@@ -45,7 +42,7 @@ namespace TVAMS.DataTranslationServices.DT
 
         private SqlParameter[] PropertyParameters(T dto)
         {
-            return Array.ConvertAll(_properties, p => PropertyParameter(p, dto));
+            return Array.ConvertAll(_properties, p => Parameter("@" + p.Name, p.GetValue(dto, null), p.PropertyType));
         }
 
         private T ToDTO(DataRow row)
