@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DataAccessServices;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
+using TVAMS.Configurations;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.PresentationServices.Forms.BookingFrms;
 using TVAMS.PresentationServices.Forms.DetailFrms;
@@ -84,9 +85,13 @@ namespace TVAMS.Tests
             timer.Start();
         }
 
+        //the texts under the rows of the last preview, joined by |
+        private static string _footer;
+
         private static DataTable LastPreview()
         {
             PrintPreviewFormEx preview = Application.OpenForms.OfType<PrintPreviewFormEx>().Last();
+            _footer = string.Join("|", preview.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.Cast<Control>()).Select(c => c.Text));
             preview.Close();
             return (DataTable)preview.Grid.DataSource;
         }
@@ -106,25 +111,22 @@ namespace TVAMS.Tests
             }
         }
 
-        private static string InputBarcode(BookSchedulerBaseListFrm list, string barcode)
+        //the status, and the link label with its link in [ ] (null when hidden)
+        private static string[] InputBarcode(BookSchedulerBaseListFrm list, string barcode)
         {
-            string status = null;
+            string[] shown = null;
             WhenShown<BarCodeFrm>(frm =>
             {
                 frm.Barcode = barcode;
                 Click(frm, "simpleButton_Input");
-                status = frm.Status;
-                frm.Status_linkLabel = "Lịch BS1<T>4<T>3";
-                Assert.True(Field<LinkLabel>(frm, "linkLabel1").Visible);
-                Assert.Equal("Lịch BS1", frm.Status_linkLabel);
-                frm.Status_linkLabel = "không có liên kết";
-                Assert.False(Field<LinkLabel>(frm, "linkLabel1").Visible);
+                LinkLabel label = Field<LinkLabel>(frm, "linkLabel1");
+                shown = new[] { frm.Status, label.Visible ? label.Text.Insert(label.Links[0].Start + label.Links[0].Length, "]").Insert(label.Links[0].Start, "[") : null };
                 Click(frm, "simpleButton_ClearBarcode");
                 Assert.Equal(new[] { "", "" }, new[] { frm.Barcode, frm.Status });
                 Click(frm, "simpleButton_Exit");
             });
             Click(list, "simpleButton_Barcode");
-            return status;
+            return shown;
         }
 
         [Fact]
@@ -135,13 +137,17 @@ namespace TVAMS.Tests
             {
                 list.Show();
                 quangBa.Show();
-                string status = InputBarcode(list, "BS1\r\n  BS2  \r\n\r\nBS3\r\nXX9");
-                Assert.Contains("cho 2 lịch book", status);
-                Assert.Contains("Không tìm thấy 2 mã:\r\nBS3\r\nXX9", status);
-                DataTable shown = (DataTable)Field<DataGridView>(list, "dataGridView_List").DataSource;
-                Assert.Equal(DateTime.Today, shown.Select("Code = 'BS2'")[0]["RegisterDate"]);
+                string[] shown = InputBarcode(list, "BS1\r\n  BS2  \r\n\r\nBS3\r\nXX9");
+                Assert.Contains("cho 2 lịch book", shown[0]);
+                Assert.Contains("Không tìm thấy 2 mã:\r\nBS3\r\nXX9", shown[0]);
+                Assert.Equal("Không tìm thấy: [BS3, XX9]", shown[1]);
+                DataTable shownList = (DataTable)Field<DataGridView>(list, "dataGridView_List").DataSource;
+                Assert.Equal(DateTime.Today, shownList.Select("Code = 'BS2'")[0]["RegisterDate"]);
                 Assert.Equal(System.DBNull.Value, ((DataTable)Field<DataGridView>(quangBa, "dataGridView_List").DataSource).Rows[0]["RegisterDate"]);
-                Assert.Contains("cho 1 lịch book:\r\nBS3", InputBarcode(quangBa, "BS3"));
+                shown = InputBarcode(quangBa, "BS3");
+                Assert.Contains("cho 1 lịch book:\r\nBS3", shown[0]);
+                Assert.Equal("Đã ghi lịch book: [1]", shown[1]);
+                Assert.Null(InputBarcode(quangBa, " \r\n")[1]);
             }
         }
 
@@ -157,6 +163,15 @@ namespace TVAMS.Tests
             return frm;
         }
 
+        //the typed-code fields show no "...", the two choosers do
+        private static void AssertChooseButtons(ReportFilterFrm frm)
+        {
+            foreach (string field in new[] { "Contract", "ContractSection", "BookSchedule", "TapeCode", "ProductCode", "BlockCodeFrom", "BlockCodeTo" })
+                Assert.False(Field<Button>(Field<ButtonEditUserCtrl>(frm, "buttonEditUserCtrl_" + field), "button_Choose").Visible, field);
+            foreach (string chooser in new[] { "listChooseObjCtrl_Customers", "listChooseObjCtrl_Blocks" })
+                Assert.True(Field<Button>(Field<ListChooseObjCtrl>(frm, chooser).buttonEditUserCtrl1, "button_Choose").Visible, chooser);
+        }
+
         [Fact]
         public void ReportScreenListsItsReportsAndEnablesEachFilter()
         {
@@ -165,11 +180,13 @@ namespace TVAMS.Tests
                 Assert.Equal("Báo biểu kế toán", finance.Text);
                 Assert.True(Field<RadioButton>(finance, "radioButton_DoanhsoLichhuy").Visible);
                 Assert.False(Field<RadioButton>(finance, "radioButton_ThoiLuong").Visible);
+                AssertChooseButtons(finance);
             }
             using (ReportFilterFrm frm = OpenReports(true))
             {
                 Assert.True(Field<RadioButton>(frm, "radioButton_TKgiablock").Visible);
                 Assert.False(Field<RadioButton>(frm, "radioButton_DoanhsoLichhuy").Visible);
+                AssertChooseButtons(frm);
                 string[][] filters = { new[] { "checkEdit_Contract", "buttonEditUserCtrl_Contract" }, new[] { "checkEdit_ContractSection", "buttonEditUserCtrl_ContractSection" },
                     new[] { "checkEdit_BookSchedule", "buttonEditUserCtrl_BookSchedule" }, new[] { "checkEdit_Tape", "buttonEditUserCtrl_TapeCode" }, new[] { "checkEdit_Product", "buttonEditUserCtrl_ProductCode" },
                     new[] { "checkEdit_Block", "buttonEditUserCtrl_BlockCodeTo" }, new[] { "checkEdit_Customer", "listChooseObjCtrl_Customers" }, new[] { "checkEdit_BlockList", "listChooseObjCtrl_Blocks" } };
@@ -225,12 +242,27 @@ namespace TVAMS.Tests
                 Assert.Equal(new object[] { "An", 3, 300, "Bình", 2 }, new[] { thoiLuong.Rows[0]["Customer"], thoiLuong.Rows[0]["Spot30"], thoiLuong.Rows[0]["Amount"], thoiLuong.Rows[1]["Customer"], thoiLuong.Rows[1]["Spot15"] });
 
                 DataRow slip = View(frm, "radioButton_PhieuDangKy").Rows[0];
-                Assert.Equal(new object[] { "T1", "BS1,BS2", "A", "BA", 1 }, new[] { slip["TapeCode"], slip["Book"], slip["date1"], slip["date31"], slip["STT"] });
+                Assert.Equal(new object[] { "T1", "BS1,BS2", "A", "BA", 1, 3, 1 }, new[] { slip["TapeCode"], slip["Book"], slip["date1"], slip["date31"], slip["STT"], slip["SpotNum"], slip["PriorityNum"] });
 
-                DataTable cnps = View(frm, "radioButton_CNPS");
-                Assert.Equal(2, cnps.Rows.Count);
-                Assert.Equal("AB", string.Concat(cnps.Rows[0]["date31"].ToString().OrderBy(c => c)));
-                Assert.Equal("AA", cnps.Rows[1]["date10"].ToString() + cnps.Rows[1]["date11"]);
+                using (SettingsFrm settings = new SettingsFrm())
+                {
+                    settings.Show();
+                    foreach (string name in new[] { "Nguyễn Văn A", "Trần Thị B" })
+                    {
+                        ConfigCNPSSignature.Settings.Depart1 = "Giám đốc";
+                        ConfigCNPSSignature.Settings.Sign1 = name;
+                        Click(settings, "simpleButton_Save");
+                        ConfigCNPSSignature.Settings.Sign1 = "chưa lưu";
+                        DataTable cnps = View(frm, "radioButton_CNPS");
+                        Assert.Equal(2, cnps.Rows.Count);
+                        Assert.Equal("AB", string.Concat(cnps.Rows[0]["date31"].ToString().OrderBy(c => c)));
+                        Assert.Equal("AA", cnps.Rows[1]["date10"].ToString() + cnps.Rows[1]["date11"]);
+                        Assert.StartsWith("Giám đốc|" + name + "|", _footer);
+                    }
+                }
+                Field<DateEdit>(frm, "dateEdit_FromDate").DateTime = new DateTime(2026, 5, 11);
+                slip = View(frm, "radioButton_PhieuDangKy").Rows[1];
+                Assert.Equal(new object[] { "T2", 1, 0 }, new[] { slip["TapeCode"], slip["SpotNum"], slip["PriorityNum"] });
             }
             using (ReportFilterFrm finance = OpenReports(false))
             {

@@ -7,6 +7,10 @@ namespace TVAMS.PresentationServices.UIController
     //records the day the scanned book schedules were received
     public class UIBarcodeCtrl
     {
+        //the last input in one line for BarCodeFrm.Status_linkLabel ("text<T>start<T>length"):
+        //the codes not found linked, else the count recorded; "" when no code was entered
+        public string Summary { get; private set; }
+
         //each non-empty line is a book schedule code; returns the status text
         public string InputBarcode(string barcode, DateTime registerDate, int kind)
         {
@@ -23,6 +27,9 @@ namespace TVAMS.PresentationServices.UIController
                 status += ":\r\n" + string.Join("\r\n", recorded);
             if (notFound.Count > 0)
                 status += string.Format("\r\nKhông tìm thấy {0} mã:\r\n{1}", notFound.Count, string.Join("\r\n", notFound));
+            string text = notFound.Count > 0 ? "Không tìm thấy: " : "Đã ghi lịch book: ";
+            string linked = notFound.Count > 0 ? string.Join(", ", notFound) : recorded.Count.ToString();
+            Summary = recorded.Count + notFound.Count == 0 ? "" : string.Format("{0}{1}<T>{2}<T>{3}", text, linked, text.Length, linked.Length);
             return status;
         }
     }

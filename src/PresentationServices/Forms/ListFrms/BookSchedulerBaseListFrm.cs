@@ -41,6 +41,7 @@ namespace TVAMS.PresentationServices.Forms.ListFrms
         internal void InputBarcode()
         {
             _barCodeFrm.Status = _uICtrl.InputBarcode(_barCodeFrm.Barcode, _barCodeFrm.RegisterDate, _kind);
+            _barCodeFrm.Status_linkLabel = _uICtrl.Summary;
             RefreshData();
         }
     }

@@ -47,22 +47,25 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                         dt.Rows[rowIndex]["date" + k.ToString()] = dt.Rows[rowIndex]["date" + k.ToString()].ToString() +
                             dtReport.Rows[j]["date" + k.ToString()].ToString();
 
-                        string temp = dtReport.Rows[j]["date" + k.ToString()].ToString();
-                        int priority = 0;
-                        foreach (char ch in temp)
-                        {
-                            if (ch != 'A')
-                                priority++;
-                        }
-
-                        dt.Rows[rowIndex]["PriorityNum"] = GetValue(dt.Rows[rowIndex]["PriorityNum"]) + priority;
-                        dt.Rows[rowIndex]["SpotNum"] = GetValue(dt.Rows[rowIndex]["SpotNum"]) + temp.Length;
-
                         if (!ExistBook(dt.Rows[rowIndex]["Book"].ToString(), dtReport.Rows[j]["Book"].ToString()))
                         {
                             dt.Rows[rowIndex]["Book"] = dt.Rows[rowIndex]["Book"].ToString() + "," + dtReport.Rows[j]["Book"].ToString();
                         }
                     }
+                }
+
+                for (int k = 1; k <= 31; k++)
+                {
+                    string temp = dt.Rows[rowIndex]["date" + k.ToString()].ToString();
+                    int priority = 0;
+                    foreach (char ch in temp)
+                    {
+                        if (ch != 'A')
+                            priority++;
+                    }
+
+                    dt.Rows[rowIndex]["PriorityNum"] = GetValue(dt.Rows[rowIndex]["PriorityNum"]) + priority;
+                    dt.Rows[rowIndex]["SpotNum"] = GetValue(dt.Rows[rowIndex]["SpotNum"]) + temp.Length;
                 }
 
                 i = j - 1;

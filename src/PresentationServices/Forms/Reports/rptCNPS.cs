@@ -1,4 +1,5 @@
 using DevExpress.XtraReports.UI;
+using TVAMS.Configurations;
 
 namespace WindowsFormsApplication1
 {
@@ -7,6 +8,15 @@ namespace WindowsFormsApplication1
         public rptCNPS()
         {
             Name = "Chứng nhận phát sóng";
+            //below the rows: the signatures last saved on the settings screen
+            ConfigCNPSSignature signature = ConfigCNPSSignature.Settings;
+            signature.Load();
+            ReportFooterBand footer = new ReportFooterBand();
+            footer.Controls.AddRange(new XRControl[] {
+                new XRLabel { Text = signature.Depart1 }, new XRLabel { Text = signature.Sign1 },
+                new XRLabel { Text = signature.Depart2 }, new XRLabel { Text = signature.Sign2 },
+                new XRLabel { Text = signature.Depart3 }, new XRLabel { Text = signature.Sign3 } });
+            Bands.Add(footer);
         }
     }
 }

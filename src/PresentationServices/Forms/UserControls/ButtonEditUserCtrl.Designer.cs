@@ -35,6 +35,7 @@ namespace TVAMS.PresentationServices.Forms.UserControls
             this.button_Choose.Size = new System.Drawing.Size(26, 22);
             this.button_Choose.TabIndex = 1;
             this.button_Choose.Text = "...";
+            this.button_Choose.Visible = false;
             this.button_Choose.Click += new System.EventHandler(this.button_Choose_Click);
             // 
             // ButtonEditUserCtrl

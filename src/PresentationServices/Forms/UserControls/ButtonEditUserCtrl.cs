@@ -5,7 +5,7 @@ using TVAMS.PresentationServices.ViewObjects;
 
 namespace TVAMS.PresentationServices.Forms.UserControls
 {
-    //a code typed in, or picked from ListFrm and shown as "code - name"
+    //a code typed in, or picked from ListFrm and shown as "code - name"; "..." only with a ListFrm
     public partial class ButtonEditUserCtrl : UserControl
     {
         private BaseListFrm _listFrm;
@@ -18,7 +18,7 @@ namespace TVAMS.PresentationServices.Forms.UserControls
         public BaseListFrm ListFrm
         {
             get { return _listFrm; }
-            set { _listFrm = value; }
+            set { _listFrm = value; button_Choose.Visible = value != null; }
         }
 
         public override string Text
