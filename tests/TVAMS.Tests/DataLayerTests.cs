@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using DataAccessServices;
 using TVAMS.DataTranslationServices.DT;
 using TVAMS.PresentationServices.Forms;
@@ -16,6 +17,23 @@ namespace TVAMS.Tests
         private static string Day(int day)
         {
             return new DateTime(2026, 12, day).ToString(CultureInfo.CurrentCulture);
+        }
+
+        //in a domain of its own, with the program's config file pointing at port 14400
+        [Fact]
+        public void ConnectionStringIsTakenFromTheConfigFile()
+        {
+            string config = Path.Combine(Path.GetTempPath(), "TVAMS.14400.config");
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TVAMS.exe.config")).Replace("Data Source=localhost;", "Data Source=127.0.0.1,14400;"));
+            AppDomain domain = AppDomain.CreateDomain("config", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            domain.DoCallBack(ReadConnectionString);
+            Assert.Equal("Data Source=127.0.0.1,14400;Initial Catalog=tvams;User ID=tvams;Password=tvams", domain.GetData("connection"));
+            AppDomain.Unload(domain);
+        }
+
+        private static void ReadConnectionString()
+        {
+            AppDomain.CurrentDomain.SetData("connection", Properties.Settings.Default.tvamsConnectionString);
         }
 
         [Fact]

@@ -6,13 +6,16 @@ using System.Windows.Forms;
 using DataAccessServices;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
+using TVAMS.BusinessServices.UCController;
 using TVAMS.Configurations;
+using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.PresentationServices.Forms;
 using TVAMS.PresentationServices.Forms.BookingFrms;
 using TVAMS.PresentationServices.Forms.DetailFrms;
 using TVAMS.PresentationServices.Forms.ListFrms;
 using TVAMS.PresentationServices.Forms.OtherFrms;
 using TVAMS.PresentationServices.Forms.UserControls;
+using TVAMS.PresentationServices.UserControls;
 using Xunit;
 
 namespace TVAMS.Tests
@@ -268,6 +271,28 @@ namespace TVAMS.Tests
             {
                 DataRow cancelled = View(finance, "radioButton_DoanhsoLichhuy").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { "BS1", "HD1", 1 }, new[] { cancelled["Lịch book"], cancelled["Hợp đồng"], cancelled["Số spot"] });
+            }
+        }
+
+        [Fact]
+        public void SectionsScreenListsAndAddsUnderTheChosenContract()
+        {
+            using (ManageInfoFrm frm = new ManageInfoFrm(new UCManageContractSectionCtrl(), "Điều khoản hợp đồng"))
+            {
+                frm.Show();
+                ManageInfoUserCtrl manage = Field<ManageInfoUserCtrl>(frm, "manageInfoUserCtrl1");
+                Func<string[]> listed = () => ((ContractSectionDTO[])Field<DataGridView>(manage, "dataGridView_List").DataSource).Select(s => s.Code).OrderBy(c => c).ToArray();
+                ComboBox contract = Field<ComboBox>(frm, "comboBox_Contract");
+                contract.SelectedIndex = contract.FindStringExact("HD1");
+                Assert.Equal(new[] { "DK1" }, listed());
+                Click(manage, "simpleButton_Add");
+                ContractSectionDTO added = (ContractSectionDTO)Field<PropertyGrid>(manage, "propertyGrid_Edit").SelectedObject;
+                added.Code = added.Name = "DK1-2";
+                Click(manage, "simpleButton_Save");
+                Assert.Equal(new[] { "DK1", "DK1-2" }, listed());
+                contract.SelectedIndex = 0;
+                Assert.Contains("DK2", listed());
+                Assert.Contains("DK1-2", listed());
             }
         }
 
