@@ -124,6 +124,14 @@ namespace TVAMS.Tests
                 Click(frm, "simpleButton_Input");
                 LinkLabel label = Field<LinkLabel>(frm, "linkLabel1");
                 shown = new[] { frm.Status, label.Visible ? label.Text.Insert(label.Links[0].Start + label.Links[0].Length, "]").Insert(label.Links[0].Start, "[") : null };
+                if (label.Visible)
+                {
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+                    Control memo = Field<Control>(frm, "memoEdit_Status");
+                    Assert.Equal(new object[] { false, true, shown[0] }, new object[] { label.Visible, memo.Visible, memo.Text });
+                    Click(frm, "simpleButton_Input");
+                    Assert.True(label.Visible);
+                }
                 Click(frm, "simpleButton_ClearBarcode");
                 Assert.Equal(new[] { "", "" }, new[] { frm.Barcode, frm.Status });
                 Click(frm, "simpleButton_Exit");

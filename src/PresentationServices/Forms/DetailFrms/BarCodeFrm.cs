@@ -116,7 +116,7 @@ namespace TVAMS.PresentationServices.Forms.DetailFrms
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-
+            linkLabel1.Visible = false;
         }
     }
 }
