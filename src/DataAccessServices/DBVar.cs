@@ -56,7 +56,7 @@ namespace DataAccessServices
             else
             {
                 if (dbType.Equals(Type.DBString))
-                    return string.Format("{0}{1}" + value + "{1}", " N", "'");
+                    return string.Format("{0}{1}{2}{1}", " N", "'", value);
                 
                 else if (dbType.Equals(Type.DBUnicodeString))
                     return " N'" + value + "'";

@@ -17,6 +17,7 @@ namespace TVAMS.Tests
         {
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             Assert.Equal(" N'O''Brien'", DBVar.EscByVarType("O'Brien", DBVar.Type.DBString));
+            Assert.Equal(" N'Gói {1}'", DBVar.EscByVarType("Gói {1}", DBVar.Type.DBString));
             Assert.Equal("42", DBVar.EscByVarType("42", DBVar.Type.DBInt));
             Assert.Equal("'12/01/2026 08:30:00'", DBVar.EscByVarType("2026-12-01 08:30", DBVar.Type.DBDateTime));
             Assert.Equal("1", DBVar.EscByVarType("True", DBVar.Type.DBBool));
@@ -47,6 +48,8 @@ namespace TVAMS.Tests
             Assert.True(rule.Validate(new Named { Code = "AB" }));
             Assert.True(rule.Validate(new QuotaDTO { Code = "ABCD" }));
             Assert.False(rule.Validate(new QuotaDTO { Code = "ABCDE" }));
+            Assert.False(rule.Validate(new Named()));
+            Assert.False(rule.Validate(new QuotaDTO()));
             Assert.Equal("Mã phải có độ dài trong khoảng 2 đến 4 ký tự.", rule.ErrorMessage);
         }
     }

@@ -327,7 +327,9 @@ namespace TVAMS.Tests
                 Assert.Equal("BS2", view("radioButton_Lichphatngay2", last, -1).Rows.Cast<DataRow>().Single()["BookCode"]);
                 Assert.Equal("X", view("radioButton_PhieuHuy", new DateTime(2026, 5, 2), 0).Rows.Cast<DataRow>().Single()["isHuy"]);
                 Assert.Equal("T2", view("radioButton_BoSung", new DateTime(2026, 5, 11), 0).Rows.Cast<DataRow>().Single()["T_Code"]);
-                Assert.Equal(4, view("radioButton_TongketQC", last, 0).Select("TapeCode = 'T1'")[0]["SpotCount"]);
+                DataTable summary = view("radioButton_TongketQC", last, 0);
+                Assert.Equal(2, summary.Select("TapeCode = 'T1'")[0]["SpotCount"]);
+                Assert.Empty(summary.Select("TapeCode = 'T2'"));
                 Assert.Equal(6, view("radioButton_LichThang", last, 0).Rows.Count);
                 Assert.Equal(6, view("radioButton_LichThang2", last, 0).Rows.Count);
             }

@@ -24,13 +24,13 @@ namespace BusinessObjects.BusinessRules
 
         public override bool Validate(BusinessObject businessObject)
         {
-            int strLength = this.GetPropertyValue(businessObject).ToString().Length;
+            int strLength = (this.GetPropertyValue(businessObject) ?? "").ToString().Length;
             return ((strLength >= _min) && (strLength <= _max));
         }
 
         public override bool Validate(ObjectDTO dtoObject)
         {
-            int strLength = this.GetPropertyValue(dtoObject).ToString().Length;
+            int strLength = (this.GetPropertyValue(dtoObject) ?? "").ToString().Length;
             return ((strLength >= _min) && (strLength <= _max));
         }       
     }

@@ -3,7 +3,6 @@ using System.Globalization;
 using BusinessObjects;
 using TVAMS.DataTranslationServices.DataTranslationObjects;
 using TVAMS.DataTranslationServices.DT;
-using TVAMS.Security;
 
 namespace TVAMS.BusinessServices.BusinessObjects
 {
@@ -35,11 +34,11 @@ namespace TVAMS.BusinessServices.BusinessObjects
             return dto;
         }
 
-        //writes the user back, its password as the hash of the one it holds
+        //writes the user back as it holds it (its password already hashed)
         public bool Update()
         {
             return AppUserDT.UpdateByID(_dto.ID.ToString(), new string[] {
-                _dto.ID.ToString(), _dto.UserName, Encrypter.Hash(_dto.Password),
+                _dto.ID.ToString(), _dto.UserName, _dto.Password,
                 _dto.ValidFromDate.ToString(CultureInfo.CurrentCulture), _dto.ValidToDate.ToString(CultureInfo.CurrentCulture),
                 _dto.Status.ToString(), _dto.Kind.ToString(), _dto.EmployeeID.ToString() });
         }

@@ -15,7 +15,7 @@ namespace TVAMS.BusinessServices.UCController
             if (Encrypter.Hash(currentPass) != au.Password)
                 return false;
 
-            au.Password = newPassword;
+            au.Password = Encrypter.Hash(newPassword);
             AppUser userBO = new AppUser(au);
             return userBO.Update();
         }

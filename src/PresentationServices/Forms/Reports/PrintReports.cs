@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using DataAccessServices;
 using TVAMS.UTIL;
 using TVAMS.PresentationServices.ViewObjects;
@@ -196,11 +197,11 @@ namespace TVAMS.PresentationServices.Forms.Reports
        -- SELECT *
 FROM    dbo.DaySession dp
         INNER JOIN dbo.Block b ON dp.ID = b.DaySessionID
-        LEFT JOIN BlockNames bn on b.ID = bn.BlockID
         INNER JOIN BlockGroup bg ON b.BlockGroupID = bg.ID
         INNER JOIN SubBlock sb ON b.ID = sb.BlockID
         INNER JOIN Slot ON Slot.SubBlockID = sb.ID
-        INNER JOIN Spot sp ON sp.SlotID = Slot.ID and sp.BookDate between bn.StartDate and bn.EndDate 
+        INNER JOIN Spot sp ON sp.SlotID = Slot.ID
+        LEFT JOIN BlockNames bn on b.ID = bn.BlockID and sp.BookDate between bn.StartDate and bn.EndDate 
         INNER JOIN dbo.BookScheduler bs ON bs.ID = sp.BookScheudlerID
         INNER JOIN [Tape] t ON bs.TapeID = t.ID
         INNER JOIN AdType on t.AddTypeID = AdType.ID
@@ -242,12 +243,12 @@ ORDER BY dp.StartTime ,
 			--@FromDate As [Month]
 	FROM    dbo.vwBooking b INNER JOIN
 			dbo.vwTape t ON b.BS_TapeID = t.T_ID 
-	GROUP BY t.T_Name, t.T_Code, t.T_Duration	
-	--WHERE  b.SpotDate BETWEEN {0} AND {1} and b.Isstatus in (0,1,4)", from, to
+	WHERE  b.SP_BookDate BETWEEN @FromDate AND @ToDate and b.SP_Status in (0,1,4)
+	GROUP BY t.T_Name, t.T_Code, t.T_Duration	"
             );
             DBAccess dbAccess = DBAccess.CreateInstance();
             DataSet Result = new DataSet();
-            dbAccess.ExecuteQuery(sqlQuerry, out Result);
+            dbAccess.ExecuteQuery(sqlQuerry, out Result, new SqlParameter("@FromDate", from), new SqlParameter("@ToDate", to));
             return Result;
         }
         public static DataSet GetLichPhatSongThang()
