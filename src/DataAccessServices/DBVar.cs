@@ -48,15 +48,14 @@ namespace DataAccessServices
             if ((dbNull == DBNull.NotAble) && (value == null))
             {
                 //neu value = null thi se tra ve exception
-                System.Exception e = new Exception("Have a null value in an unullable column");
-                throw e;
+                throw new Exception("Have a null value in an unullable column");
             }
             else if ((dbNull == DBNull.Able) && (value == null))
                 return "NULL";
             else
             {
                 if (dbType.Equals(Type.DBString))
-                    return string.Format("{0}{1}{2}{1}", " N", "'", value);
+                    return " N'" + value + "'";
                 
                 else if (dbType.Equals(Type.DBUnicodeString))
                     return " N'" + value + "'";
@@ -65,19 +64,13 @@ namespace DataAccessServices
                     return int.Parse(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
 
                 else if (dbType.Equals(Type.DBDateTime))
-                {
-                    DateTime tmp = DateTime.Parse(value, CultureInfo.CurrentCulture);
-                    return "'" + tmp.ToString(CultureInfo.InvariantCulture) + "'";
-                }
+                    return "'" + DateTime.Parse(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture) + "'";
 
                 else if (dbType.Equals(Type.DBDouble))
                     return double.Parse(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
                 
                 else if (dbType.Equals(Type.DBFloat))
-                {
-                    float tmp = float.Parse(value, CultureInfo.CurrentCulture);
-                    return tmp.ToString(CultureInfo.InvariantCulture);
-                }
+                    return float.Parse(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
 
                 else if (dbType.Equals(Type.DBBool))
                 {
@@ -86,10 +79,7 @@ namespace DataAccessServices
                 
 
                 else if (dbType.Equals(Type.DBDecimal))
-                {
-                    decimal tmp = decimal.Parse(value, CultureInfo.CurrentCulture);
-                    return tmp.ToString(CultureInfo.InvariantCulture);
-                }
+                    return decimal.Parse(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
                 
                 else if (dbType.Equals(Type.DBNumeric))
                     return decimal.Parse(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
@@ -119,14 +109,10 @@ namespace DataAccessServices
                     return "'" + value + "'";
                 
                 else if (dbType.Equals(Type.DBSingle))
-                {
-                    float tmp = float.Parse(value, CultureInfo.CurrentCulture);
-                    return tmp.ToString(CultureInfo.InvariantCulture);
-                }
+                    return float.Parse(value, CultureInfo.CurrentCulture).ToString(CultureInfo.InvariantCulture);
                 else
                 {
-                    System.Exception e = new Exception("Cann't find a correct data type in DBVar");
-                    throw e;
+                    throw new Exception("Cann't find a correct data type in DBVar");
                 }
             }
         }
