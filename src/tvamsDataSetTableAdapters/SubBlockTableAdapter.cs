@@ -277,8 +277,7 @@ namespace TVAMS.tvamsDataSetTableAdapters
             {
                 dataTable.Clear();
             }
-            int rowCount = Adapter.Fill(dataTable);
-            return rowCount;
+            return Adapter.Fill(dataTable);
         }
 
         [HelpKeyword("vs.data.TableAdapter")]

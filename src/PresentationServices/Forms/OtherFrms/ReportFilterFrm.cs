@@ -267,8 +267,8 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
             dateEdit_ToMonth.DateTime = DateTime.Today;
             dateEdit_FromYear.DateTime = DateTime.Today;
             dateEdit_ToYear.DateTime = DateTime.Today;
-            comboBoxEdit_FromQuarter.Text = string.Format("{0}", (int)((DateTime.Today.Month + 2) / 3));
-            comboBoxEdit_ToQuarter.Text = string.Format("{0}", (int)((DateTime.Today.Month + 2) / 3));
+            comboBoxEdit_FromQuarter.Text = string.Format("{0}", (DateTime.Today.Month + 2) / 3);
+            comboBoxEdit_ToQuarter.Text = string.Format("{0}", (DateTime.Today.Month + 2) / 3);
             listChooseObjCtrl_Customers.buttonEditUserCtrl1.ListFrm = new CustomerListFrm();
             listChooseObjCtrl_Blocks.buttonEditUserCtrl1.ListFrm = new BlockListFrm();
 
@@ -384,7 +384,7 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                             where {0} AND {1} AND {2} AND {3} and {4} and {5} and {6} and {7}
                             group by cus.Name,cs.Code, cus.Code, cus.PrintedName, t.Code, t.Name, t.Duration, pr.Code, pr.Name--, MONTH(bs.ValidFrom), YEAR(bs.ValidFrom)
                         ";
-                string sql = string.Format(temp,
+                return string.Format(temp,
                     GetCustomersPara(ChooseType.Customer, "cus.Code"),
                     Paramenterized("ct.Code", "=", Contract),
                     Paramenterized("cs.Code", "=", ContractSection),
@@ -394,8 +394,6 @@ namespace TVAMS.PresentationServices.Forms.OtherFrms
                     Paramenterized("bs.ValidFrom", ">=", FromDate),
                     Paramenterized("bs.ValidFrom", "<=", ToDate)
                     );
-
-                return sql;
             }
         }
 
@@ -428,13 +426,10 @@ where
 					where sp1.Status in (0, 1, 4) and sp1.BookDate < sp.BookDate and t1.ID = t.ID)
 	order by [Thời gian PS]
                         ";
-                string sql = string.Format(temp,
+                return string.Format(temp,
                     Paramenterized("sp.BookDate", ">=", FromDate),
                     Paramenterized("sp.BookDate", "<=", ToDate)
                     );
-
-                return sql;
-
             }
         }
 
@@ -457,13 +452,10 @@ where   t.ID not in
 								inner join Spot sp on sp.BookScheudlerID = bs1.ID
 					where sp.Status in (0, 1, 4) and {0} and {1})
                         ";
-                string sql = string.Format(temp,
+                return string.Format(temp,
                     Paramenterized("sp.BookDate", ">=", FromDate),
                     Paramenterized("sp.BookDate", "<=", ToDate)
                     );
-
-                return sql;
-
             }
         }
 
@@ -511,7 +503,7 @@ where   t.ID not in
                             t.P_ProductCategoryID, b.BS_Code, b.SP_BookDate, b.SP_Position, b.SP_Amount, b.SP_PriorityAmount, b.SP_GrossPriorityAmount,
                             b.SP_GrossAmount, b.SP_Note, t.AT_Name
                         ";
-                string sql = string.Format(temp,
+                return string.Format(temp,
                     GetCustomersPara(ChooseType.Customer, "c.Cus_Code"),
                     Paramenterized("c.C_Code", "=", Contract),
                     Paramenterized("c.CS_Code", "=", ContractSection),
@@ -525,9 +517,6 @@ where   t.ID not in
                     GetCustomersPara(ChooseType.Block, "bl.B_Code"),
                     CType, UserID
                     );
-
-                return sql;
-
             }
         }
 
