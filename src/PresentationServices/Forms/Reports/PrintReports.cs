@@ -155,11 +155,7 @@ namespace TVAMS.PresentationServices.Forms.Reports
   
         public static DataSet GetLichphatngay2(DateTime date, int kind, string bookCode)
         {
-            string sqlQuerry=""; int queryCase;
-            queryCase = 1;
-            switch(queryCase){
-                case 1:
-                    sqlQuerry = String.Format(
+            string sqlQuerry = String.Format(
 @"SELECT  CONVERT(VARCHAR(5), bn.StartTime, 14) + '-'
         + CONVERT(VARCHAR(5), bn.EndTime, 14) AS [Time] ,
         sb.PrintedName AS SubBlockName ,
@@ -224,8 +220,6 @@ ORDER BY dp.StartTime ,
         sb.[Order] , sp.Ord,
         sp.Position, sp.BookDate, dbo.myWeekDay(sp.BookDate)"
                         , GetBetweenDateStd(date), kind, Paramenterized("bs.Code", "=", bookCode));
-                    break;
-            }
             DBAccess dbAccess = DBAccess.CreateInstance();
             DataSet Result = new DataSet();
             dbAccess.ExecuteQuery(sqlQuerry, out Result);
